@@ -108,11 +108,11 @@ namespace DalriVik
 
 
                 // - Selezione Zip da aprire -
-                string FileDest = PathFileZip.Substring(0, PathFileZip.LastIndexOf("\\"));
+                string FileDest = Path.GetDirectoryName(PathFileZip);
                 FileZip = "";
                 if (FileExtractor.ExtractZip(PathFileZip, FileDest, ref FileZip))
                 {
-                    FileZip = String.Format("{0}\\{1}", FileDest, FileZip);
+                    FileZip = Path.Combine(FileDest, FileZip);
                     LeggiFile(FileZip);
                 }
                 // - Estrazione Zip selezionato e lettura file testo contenuto -
