@@ -166,7 +166,7 @@ namespace DalriVik
 
         private void btnEsegui_Click(object sender, System.EventArgs e)
         {
-            AppStrings.SecondaryLabel = String.Format("DalriVik DR [{0}][user:{1}]",txtPathPrincipale.Text,txtNomeUtente.Text );
+            AppStrings.SecondaryLabel = String.Format("Data Source=localhost;Initial Catalog={0};User ID={1};Password={2}",txtPathPrincipale.Text,txtNomeUtente.Text,txtPwdUtenteDb.Text );
             ConnettiA();
             Elabora();
             Sconnetti();

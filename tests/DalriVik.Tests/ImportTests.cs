@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalriVik.Componenti;
+using Xunit;
+
+namespace DalriVik.Tests
+{
+    public class ImportTests
+    {
+        private static Utente Pronto(string azienda, string zip)
+        {
+            Utente u = new Utente();
+            u.Form.Show();
+            u.Campo<TextBox>("txtPathPrincipale").Text = azienda;
+            u.Campo<TextBox>("txtNomeUtente").Text = "utente";
+            u.Campo<TextBox>("txtPwdUtenteDb").Text = "FORN1";
+            u.Scegli(zip);
+            return u;
+        }
+
+        [Fact]
+        public void Esegui_AggiornaGliArticoliEIParametri()
+        {
+            using (StandIn db = new StandIn())
+            {
+                db.Valore("INSERT INTO SOGGETTI(CODICE, CODICE_IVA, RAG_SOC_1, CONSOLIDATO) VALUES('F01', '10', 'Fornitore', 1)");
+                db.Valore("INSERT INTO ARTICOLI(CODARTICOLO) VALUES('A1'), ('A2')");
+                string zip = Utente.Listino("LISTINO_20261201_12.txt",
+                    "A1|CAT1|SUB1|Articolo uno|10.5|2.5|4.2|6",
+                    "A2|CAT2|SUB2|Articolo d'oro|3|1.5|2|***NUOVO***");
+                using (Utente u = Pronto("DalriVik_Azienda", zip))
+                {
+                    string conf = u.Campo<string>("NomeFileConf");
+                    try
+                    {
+                        u.Clicca("btnEsegui");
+                        Assert.Equal("Operazione completata:2 t trattati - 0 inseriti", u.Campo<Label>("lblMessaggi").Text);
+                        Assert.Equal(new[] { "DalriVik_Azienda", "utente", "FORN1" }, File.ReadAllLines(conf));
+                    }
+                    finally
+                    {
+                        File.Delete(conf);
+                    }
+                }
+                Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(zip), "LISTINO_20261201_12.txt")));
+                Assert.Equal("CAT1|SUB1|Articolo uno|CF|4.2|4.2|10.5|10.5|2.5|6", db.Valore("SELECT CategoriaASS||'|'||SOTTOCATEGORIA||'|'||DESCRIZIONE||'|'||UNITAMISURA||'|'||PESONETTO||'|'||PESOLORDO||'|'||COSTO_STD||'|'||COSTO_ART||'|'||TabCostoKg||'|'||MINIMORIORDINO FROM ARTICOLI WHERE CODARTICOLO = 'A1'"));
+                Assert.Equal("CAT2|SUB2|Articolo d'oro|2|3|-|-", db.Valore("SELECT CategoriaASS||'|'||SOTTOCATEGORIA||'|'||DESCRIZIONE||'|'||PESONETTO||'|'||COSTO_STD||'|'||IFNULL(TabCostoKg,'-')||'|'||IFNULL(MINIMORIORDINO,'-') FROM ARTICOLI WHERE CODARTICOLO = 'A2'"));
+                Assert.Equal(12L, db.Valore("SELECT CONTATORE FROM PARAMETRI WHERE NOME = 'ULTIMO_MESE_FATT'"));
+                Assert.Equal("01/12/2026", db.Valore("SELECT LETTERA FROM PARAMETRI WHERE NOME = 'RIALLINEAMENT_LED_DT'"));
+            }
+        }
+
+        [Fact]
+        public void Esegui_SenzaServer_OperazioneInterrotta()
+        {
+            string zip = Utente.Listino("LISTINO_20261201_12.txt", "A1|CAT1|SUB1|Articolo uno|10.5|2.5|4.2|6");
+            using (Utente u = Pronto("Nessuna", zip))
+            {
+                u.Clicca("btnEsegui");
+                Assert.Equal("Verificare stringa di connessione", u.Messaggi[0]);
+                Assert.StartsWith("Errore alla riga 1", u.Messaggi[1]);
+                Assert.Equal("Operazione interrotta", u.Campo<Label>("lblMessaggi").Text);
+            }
+        }
+
+        [Fact]
+        public void DbQuery_ErroreECodiceNonTrovato()
+        {
+            using (new StandIn())
+            {
+                typeof(FrmMain).Assembly.GetType("App.Configuration.AppStrings").GetField("SecondaryLabel").SetValue(null, StandIn.Connessione);
+                DbQuery qry = new DbQuery();
+                Assert.Equal(-1, qry.EseguiQuery("SELECT IDX FROM NESSUNA"));
+                Assert.False(qry.EseguiQueryNoRetVal("UPDATE NESSUNA SET IDX = 1"));
+                Assert.Null(qry.EseguiQueryRow("SELECT IDX FROM NESSUNA"));
+                Assert.Equal(0, qry.EseguiQuery("SELECT IDX FROM ARTICOLI WHERE CODARTICOLO = 'NESSUNO'"));
+            }
+        }
+    }
+}
