@@ -200,7 +200,7 @@ namespace DalriVik
 
                         Int64 res = VerificaArticoloPresente(righe[0]);
 
-                        if (res > -1)
+                        if (res > 0)
                         {
                             if (righe.Length > 7 && righe[7] != "***NUOVO***")
                             {
@@ -271,7 +271,7 @@ namespace DalriVik
 
         private bool getIDFornitore()
         {
-            string query = "Select cast(IDX as bigint), CODICE, CODICE_IVA, RAG_SOC_1 from Soggetti where CONSOLIDATO = 1;";
+            string query = "Select cast(IDX as bigint) as IDX, CODICE, CODICE_IVA, RAG_SOC_1 from Soggetti where CONSOLIDATO = 1;";
             DataRow row = qry.EseguiQueryRow(query);
             if (row == null)
             {
@@ -296,9 +296,9 @@ namespace DalriVik
         }
         private void Inserisci(string[] fieldParam)
         {
-            Inserisci(fieldParam[0], fieldParam[1], fieldParam[2], fieldParam[3], fieldParam[4], fieldParam[5], fieldParam[6], fieldParam[7], "***NUOVO***");
-            Int64 idArticolo = VerificaArticoloPresente(fieldParam[0]);
-            if (idArticolo == -1) return;
+            Inserisci(fieldParam[0], fieldParam[1], fieldParam[2], fieldParam[3], fieldParam[4], fieldParam[5], fieldParam[6], "***NUOVO***", fieldParam[7]);
+            Int64 idArticolo = VerificaArticoloPresente(String.Format("XXX{0}", fieldParam[0]));
+            if (idArticolo <= 0) return;
 
             aggiornaCodBarre(fieldParam, idArticolo);
 
@@ -323,10 +323,10 @@ namespace DalriVik
         private void AggiornaCodBarreArticoli(string codbar, string codufficiale, Int64 idArticoloParam)
         {
 
-            Int64 esiste = qry.EseguiQuery((String.Format("select 1 from Codici_barre where IDX_ARTICOLO = (select IDX from Articoli where CODARTICOLO = '{0}') and IDX_FORNITORE = (select IDX from Articoli where CODARTICOLO = '{0}')", Quota(codbar), Quota(codbar))));
+            Int64 esiste = qry.EseguiQuery((String.Format("select 1 from Codici_barre where IDX_ARTICOLO = {0} and CODBARRE = '{1}'", idArticoloParam, Quota(codbar))));
             if (esiste > 0) return;
 
-            bool returnValue = qry.EseguiQueryNoRetVal((String.Format("INSERT CODICI_BARRE(IDX_FORNITORE,IDX_ARTICOLO,CODBARRE,CODUFFICIALE)VALUES('{0}',(select IDX from Articoli where CODARTICOLO = '{0}'),(Select idx from articoli where codarticolo = '{1}'),0,'{0}','{2}')", idArticoloParam, Quota(codbar), Quota(codufficiale))));
+            bool returnValue = qry.EseguiQueryNoRetVal((String.Format("INSERT INTO CODICI_BARRE(IDX_FORNITORE,IDX_ARTICOLO,CODBARRE,CODUFFICIALE)VALUES((select IDX from Soggetti where CONSOLIDATO = 1),{0},'{1}','{2}')", idArticoloParam, Quota(codbar), Quota(codufficiale))));
         }
 
         private void Inserisci
@@ -345,10 +345,10 @@ namespace DalriVik
                 if (!getIDFornitore())
                     return;
 
-            double Listino = Convert.ToDouble(DescrizioneParam.Replace(",", "."));
+            double Listino = Convert.ToDouble(CostoFIvatoParam.Replace(",", "."));
             double CostoF = Convert.ToDouble(CostoFParam.Replace(",", "."));
-            double CostoKg = Convert.ToDouble(PesoParam.Replace(",", "."));
-            double PesoDouble = Convert.ToDouble(CostoFIvatoParam.Replace(",", "."));
+            double CostoKg = Convert.ToDouble(CostoFIvatoParam.Replace(",", "."));
+            double PesoDouble = Convert.ToDouble(PesoParam.Replace(",", "."));
 
             double puntoVerdePercentuale = Convert.ToDouble(minimoRiordino.Replace(",", "."));
 
@@ -356,8 +356,8 @@ namespace DalriVik
 
             t.CodArticolo = String.Format("XXX{0}", codiceArticoloParam);
             t.Categoria = "XXX";
-            t.Sottocategoria = CategoriaParam;
-            t.Descrizione = SottocategoriaParam;
+            t.Sottocategoria = SottocategoriaParam;
+            t.Descrizione = DescrizioneParam;
             t.CostoFornitore = CostoF;
             t.CostoFIvato = CostoF;
             t.PesoNetto = PesoDouble;

@@ -19,23 +19,37 @@ namespace DalriVik.Tests
             return u;
         }
 
-        [Fact]
-        public void Esegui_AggiornaGliArticoliEIParametri()
+        private static StandIn Database()
         {
-            using (StandIn db = new StandIn())
+            StandIn db = new StandIn();
+            db.Valore("INSERT INTO SOGGETTI(CODICE, CODICE_IVA, RAG_SOC_1, CONSOLIDATO) VALUES('F01', '10', 'Fornitore', 1)");
+            db.Valore("INSERT INTO ARTICOLI(CODARTICOLO) VALUES('A1'), ('A2')");
+            return db;
+        }
+
+        private static string ListinoDiProva()
+        {
+            return Utente.Listino("LISTINO_20261201_12.txt",
+                "A1|CAT1|SUB1|Articolo uno|10.5|2.5|4.2|6|8001|U1|8002|U2",
+                "A2|CAT2|SUB2|Articolo d'oro|3|1.5|2|***NUOVO***",
+                "N1|CAT3|SUB3|Articolo nuovo|7.25|3.5|2.1|5|8003|U3");
+        }
+
+        private const string CodiciBarre = "SELECT group_concat(r) FROM (SELECT c.IDX_FORNITORE||':'||a.CODARTICOLO||':'||c.CODBARRE||':'||c.CODUFFICIALE AS r FROM CODICI_BARRE c JOIN ARTICOLI a ON a.IDX = c.IDX_ARTICOLO ORDER BY c.CODBARRE)";
+
+        [Fact]
+        public void Esegui_AggiornaEInserisceGliArticoliEIParametri()
+        {
+            using (StandIn db = Database())
             {
-                db.Valore("INSERT INTO SOGGETTI(CODICE, CODICE_IVA, RAG_SOC_1, CONSOLIDATO) VALUES('F01', '10', 'Fornitore', 1)");
-                db.Valore("INSERT INTO ARTICOLI(CODARTICOLO) VALUES('A1'), ('A2')");
-                string zip = Utente.Listino("LISTINO_20261201_12.txt",
-                    "A1|CAT1|SUB1|Articolo uno|10.5|2.5|4.2|6",
-                    "A2|CAT2|SUB2|Articolo d'oro|3|1.5|2|***NUOVO***");
+                string zip = ListinoDiProva();
                 using (Utente u = Pronto("DalriVik_Azienda", zip))
                 {
                     string conf = u.Campo<string>("NomeFileConf");
                     try
                     {
                         u.Clicca("btnEsegui");
-                        Assert.Equal("Operazione completata:2 t trattati - 0 inseriti", u.Campo<Label>("lblMessaggi").Text);
+                        Assert.Equal("Operazione completata:3 t trattati - 1 inseriti", u.Campo<Label>("lblMessaggi").Text);
                         Assert.Equal(new[] { "DalriVik_Azienda", "utente", "FORN1" }, File.ReadAllLines(conf));
                     }
                     finally
@@ -46,8 +60,28 @@ namespace DalriVik.Tests
                 Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(zip), "LISTINO_20261201_12.txt")));
                 Assert.Equal("CAT1|SUB1|Articolo uno|CF|4.2|4.2|10.5|10.5|2.5|6", db.Valore("SELECT CategoriaASS||'|'||SOTTOCATEGORIA||'|'||DESCRIZIONE||'|'||UNITAMISURA||'|'||PESONETTO||'|'||PESOLORDO||'|'||COSTO_STD||'|'||COSTO_ART||'|'||TabCostoKg||'|'||MINIMORIORDINO FROM ARTICOLI WHERE CODARTICOLO = 'A1'"));
                 Assert.Equal("CAT2|SUB2|Articolo d'oro|2|3|-|-", db.Valore("SELECT CategoriaASS||'|'||SOTTOCATEGORIA||'|'||DESCRIZIONE||'|'||PESONETTO||'|'||COSTO_STD||'|'||IFNULL(TabCostoKg,'-')||'|'||IFNULL(MINIMORIORDINO,'-') FROM ARTICOLI WHERE CODARTICOLO = 'A2'"));
+                Assert.Equal("XXX|SUB3|Articolo nuovo|7.25|7.25|2.1|3.5|3.5|5|10|1|F01|N1", db.Valore("SELECT CategoriaASS||'|'||SOTTOCATEGORIA||'|'||DESCRIZIONE||'|'||COSTO_ART||'|'||COSTO_STD||'|'||PESONETTO||'|'||TabCostoKg||'|'||LISTINO1||'|'||MINIMORIORDINO||'|'||CODIVA||'|'||IDX_FORNITORE||'|'||FORNITORE||'|'||CODICEFORNITORE FROM ARTICOLI WHERE CODARTICOLO = 'XXXN1'"));
+                Assert.Equal("1:A1:8001:U1,1:A1:8002:U2,1:XXXN1:8003:U3", db.Valore(CodiciBarre));
                 Assert.Equal(12L, db.Valore("SELECT CONTATORE FROM PARAMETRI WHERE NOME = 'ULTIMO_MESE_FATT'"));
                 Assert.Equal("01/12/2026", db.Valore("SELECT LETTERA FROM PARAMETRI WHERE NOME = 'RIALLINEAMENT_LED_DT'"));
+            }
+        }
+
+        [Fact]
+        public void Esegui_DueVolte_NonRipeteICodiciABarre()
+        {
+            using (StandIn db = Database())
+            {
+                string zip = ListinoDiProva();
+                for (int volta = 0; volta < 2; volta++)
+                {
+                    using (Utente u = Pronto("DalriVik_Azienda", zip))
+                    {
+                        u.Clicca("btnEsegui");
+                        File.Delete(u.Campo<string>("NomeFileConf"));
+                    }
+                }
+                Assert.Equal("1:A1:8001:U1,1:A1:8002:U2,1:XXXN1:8003:U3", db.Valore(CodiciBarre));
             }
         }
 
