@@ -224,7 +224,7 @@ namespace SqlServer
             Esegui(cmd, w, 0xFF, uscite);
         }
 
-        // TYPE_INFO and value of an RPC parameter, for the types that SqlClient sends
+        // TYPE_INFO and value of an RPC parameter, for the types that DalriVik sends
         static object LeggiValore(BinaryReader r)
         {
             byte tipo = r.ReadByte();
@@ -232,7 +232,6 @@ namespace SqlServer
             {
                 case 0x26: // INTN
                 case 0x68: // BITN
-                case 0x6D: // FLTN
                 case 0x6E: // MONEYN
                 case 0x6F: // DATETIMN
                     {
@@ -242,14 +241,12 @@ namespace SqlServer
                             return null;
                         switch (tipo)
                         {
-                            case 0x6D: return b.Length == 8 ? BitConverter.ToDouble(b, 0) : BitConverter.ToSingle(b, 0);
-                            case 0x6E: return (b.Length == 8 ? (long)BitConverter.ToInt32(b, 0) << 32 | BitConverter.ToUInt32(b, 4) : BitConverter.ToInt32(b, 0)) / 10000.0;
+                            case 0x6E: return ((long)BitConverter.ToInt32(b, 0) << 32 | BitConverter.ToUInt32(b, 4)) / 10000.0;
                             case 0x6F: return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(BitConverter.ToUInt32(b, 4) * 10 / 3.0);
-                            default: return b.Length == 1 ? b[0] : b.Length == 2 ? BitConverter.ToInt16(b, 0) : b.Length == 4 ? BitConverter.ToInt32(b, 0) : BitConverter.ToInt64(b, 0);
+                            default: return b.Length == 1 ? b[0] : b.Length == 4 ? BitConverter.ToInt32(b, 0) : BitConverter.ToInt64(b, 0);
                         }
                     }
-                case 0x6A: // DECIMALN
-                case 0x6C: // NUMERICN
+                case 0x6C: // NUMERICN (decimal)
                     {
                         r.ReadByte();
                         r.ReadByte();
@@ -261,41 +258,20 @@ namespace SqlServer
                         return (double)intero / Math.Pow(10, scala) * (b[0] == 1 ? 1 : -1);
                     }
                 case 0xA7: // BIGVARCHR
-                case 0xAF: // BIGCHAR
-                case 0xE7: // NVARCHAR
-                case 0xEF: // NCHAR
-                case 0xA5: // BIGVARBINARY
-                case 0xAD: // BIGBINARY
                     {
-                        ushort massimo = r.ReadUInt16();
-                        if (tipo != 0xA5 && tipo != 0xAD)
-                            r.ReadBytes(5);
-                        byte[] b = massimo == 0xFFFF ? LeggiPlp(r) : LeggiLungo(r, r.ReadUInt16(), 0xFFFF);
-                        if (b == null || tipo == 0xA5 || tipo == 0xAD)
-                            return b;
-                        return (tipo == 0xE7 || tipo == 0xEF ? Encoding.Unicode : Latin1).GetString(b);
+                        r.ReadBytes(2 + 5);
+                        ushort lunghezza = r.ReadUInt16();
+                        return lunghezza == 0xFFFF ? null : Latin1.GetString(r.ReadBytes(lunghezza));
                     }
                 case 0x22: // IMAGE
-                    r.ReadInt32();
-                    return LeggiLungo(r, r.ReadUInt32(), 0xFFFFFFFF);
+                    {
+                        r.ReadInt32();
+                        uint lunghezza = r.ReadUInt32();
+                        return lunghezza == 0xFFFFFFFF ? null : r.ReadBytes((int)lunghezza);
+                    }
                 default:
                     throw new NotSupportedException("Tipo TDS non gestito: 0x" + tipo.ToString("X2"));
             }
-        }
-
-        static byte[] LeggiLungo(BinaryReader r, uint lunghezza, uint nullo)
-        {
-            return lunghezza == nullo ? null : r.ReadBytes((int)lunghezza);
-        }
-
-        static byte[] LeggiPlp(BinaryReader r)
-        {
-            if (r.ReadUInt64() == ulong.MaxValue)
-                return null;
-            MemoryStream dati = new MemoryStream();
-            for (uint parte = r.ReadUInt32(); parte > 0; parte = r.ReadUInt32())
-                dati.Write(r.ReadBytes((int)parte));
-            return dati.ToArray();
         }
 
         // Runs the statements and writes their result sets, the output parameters of an
@@ -328,8 +304,6 @@ namespace SqlServer
                 Done(w, 0xFD, 0, righe);
                 return;
             }
-            w.Write((byte)0x79);
-            w.Write(0);
             for (int i = 0; i < uscite.Count; i++)
             {
                 object valore;
@@ -378,35 +352,34 @@ namespace SqlServer
             Done(w, fine, 0x01, righe.Count, 0xC1);
         }
 
-        // 1 bigint, 2 float, 3 nvarchar, 4 varbinary: a column takes the widest of its values
+        // 1 bigint, 2 nvarchar: a column of integers is bigint, any other value makes it nvarchar
         static int Tipo(object valore)
         {
-            return valore == null ? 0 : valore is long ? 1 : valore is double ? 2 : valore is byte[] ? 4 : 3;
+            return valore == null ? 0 : valore is long ? 1 : 2;
         }
 
         static void ScriviTipo(BinaryWriter w, int tipo)
         {
-            switch (tipo)
+            if (tipo == 1)
+                w.Write(new byte[] { 0x26, 8 });
+            else
             {
-                case 1: w.Write(new byte[] { 0x26, 8 }); break;
-                case 2: w.Write(new byte[] { 0x6D, 8 }); break;
-                case 4: w.Write((byte)0xA5); w.Write((ushort)8000); break;
-                default: w.Write((byte)0xE7); w.Write((ushort)8000); w.Write(Collazione); break;
+                w.Write((byte)0xE7);
+                w.Write((ushort)8000);
+                w.Write(Collazione);
             }
         }
 
         static void ScriviValore(BinaryWriter w, int tipo, object valore)
         {
-            if (tipo == 1 || tipo == 2)
+            if (tipo == 1)
             {
                 w.Write((byte)(valore == null ? 0 : 8));
-                if (valore != null && tipo == 1)
+                if (valore != null)
                     w.Write((long)valore);
-                else if (valore != null)
-                    w.Write(Convert.ToDouble(valore));
                 return;
             }
-            byte[] b = valore == null ? null : tipo == 4 ? valore as byte[] : Encoding.Unicode.GetBytes(Convert.ToString(valore, CultureInfo.InvariantCulture));
+            byte[] b = valore == null ? null : Encoding.Unicode.GetBytes(Convert.ToString(valore, CultureInfo.InvariantCulture));
             w.Write((ushort)(b == null ? 0xFFFF : b.Length));
             if (b != null)
                 w.Write(b);
