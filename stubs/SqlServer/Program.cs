@@ -215,7 +215,7 @@ namespace SqlServer
                     uscite.Add(parametro);
                 cmd.Parameters.AddWithValue(parametro, LeggiValore(r) ?? DBNull.Value);
             }
-            if (cmd.CommandText == null)
+            if (String.IsNullOrEmpty(cmd.CommandText))
             {
                 Errore(w, 2812, "Could not find stored procedure '" + nome + "'.");
                 Done(w, 0xFE, 0x02, -1);
