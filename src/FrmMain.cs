@@ -181,6 +181,7 @@ namespace DalriVik
             int irow = 0;
            
             nInseriti = 0;
+            bOk = true;
             string mf = "";
 
 
@@ -345,12 +346,12 @@ namespace DalriVik
                 if (!getIDFornitore())
                     return;
 
-            double Listino = Convert.ToDouble(CostoFIvatoParam.Replace(",", "."));
-            double CostoF = Convert.ToDouble(CostoFParam.Replace(",", "."));
-            double CostoKg = Convert.ToDouble(CostoFIvatoParam.Replace(",", "."));
-            double PesoDouble = Convert.ToDouble(PesoParam.Replace(",", "."));
+            double Listino = Convert.ToDouble(CostoFIvatoParam.Replace(",", "."), CultureInfo.InvariantCulture);
+            double CostoF = Convert.ToDouble(CostoFParam.Replace(",", "."), CultureInfo.InvariantCulture);
+            double CostoKg = Convert.ToDouble(CostoFIvatoParam.Replace(",", "."), CultureInfo.InvariantCulture);
+            double PesoDouble = Convert.ToDouble(PesoParam.Replace(",", "."), CultureInfo.InvariantCulture);
 
-            double puntoVerdePercentuale = Convert.ToDouble(minimoRiordino.Replace(",", "."));
+            double puntoVerdePercentuale = Convert.ToDouble(minimoRiordino.Replace(",", "."), CultureInfo.InvariantCulture);
 
             DtoArticoli t = new DtoArticoli();
 

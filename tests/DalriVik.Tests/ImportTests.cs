@@ -1,5 +1,10 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DalriVik.Componenti;
 using Xunit;
@@ -40,6 +45,8 @@ namespace DalriVik.Tests
         [Fact]
         public void Esegui_AggiornaEInserisceGliArticoliEIParametri()
         {
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
             using (StandIn db = Database())
             {
                 string zip = ListinoDiProva();
@@ -64,6 +71,22 @@ namespace DalriVik.Tests
                 Assert.Equal("1:A1:8001:U1,1:A1:8002:U2,1:XXXN1:8003:U3", db.Valore(CodiciBarre));
                 Assert.Equal(12L, db.Valore("SELECT CONTATORE FROM PARAMETRI WHERE NOME = 'ULTIMO_MESE_FATT'"));
                 Assert.Equal("01/12/2026", db.Valore("SELECT LETTERA FROM PARAMETRI WHERE NOME = 'RIALLINEAMENT_LED_DT'"));
+            }
+            Thread.CurrentThread.CurrentCulture = cultura;
+        }
+
+        [Fact]
+        public void Esegui_DopoUnaEsecuzioneInterrotta_AggiornaIParametri()
+        {
+            using (StandIn db = Database())
+            using (Utente u = Pronto("DalriVik_Azienda", Utente.Listino("LISTINO_20261101_11.txt", "A1|CAT1|SUB1|Articolo uno|x|2.5|4.2|6")))
+            {
+                u.Clicca("btnEsegui");
+                Assert.Equal("Operazione interrotta", u.Campo<Label>("lblMessaggi").Text);
+                u.Scegli(ListinoDiProva());
+                u.Clicca("btnEsegui");
+                File.Delete(u.Campo<string>("NomeFileConf"));
+                Assert.Equal(12L, db.Valore("SELECT CONTATORE FROM PARAMETRI WHERE NOME = 'ULTIMO_MESE_FATT'"));
             }
         }
 
@@ -105,9 +128,13 @@ namespace DalriVik.Tests
             {
                 typeof(FrmMain).Assembly.GetType("App.Configuration.AppStrings").GetField("SecondaryLabel").SetValue(null, StandIn.Connessione);
                 DbQuery qry = new DbQuery();
+                FieldInfo connessione = typeof(DBObject).GetField("Connection", BindingFlags.NonPublic | BindingFlags.Static);
                 Assert.Equal(-1, qry.EseguiQuery("SELECT IDX FROM NESSUNA"));
+                Assert.Equal(ConnectionState.Closed, ((SqlConnection)connessione.GetValue(null)).State);
                 Assert.False(qry.EseguiQueryNoRetVal("UPDATE NESSUNA SET IDX = 1"));
+                Assert.Equal(ConnectionState.Closed, ((SqlConnection)connessione.GetValue(null)).State);
                 Assert.Null(qry.EseguiQueryRow("SELECT IDX FROM NESSUNA"));
+                Assert.Equal(ConnectionState.Closed, ((SqlConnection)connessione.GetValue(null)).State);
                 Assert.Equal(0, qry.EseguiQuery("SELECT IDX FROM ARTICOLI WHERE CODARTICOLO = 'NESSUNO'"));
             }
         }

@@ -46,8 +46,12 @@ namespace DalriVik.Componenti
             OpenConnection();
             SqlCommand command = CreateCommand(storedProcName, parameters);
 
-            rowsAffected = command.ExecuteNonQuery();
-            CloseConnection();
+            try
+            {
+                rowsAffected = command.ExecuteNonQuery();
+            }
+            finally
+            {CloseConnection();}
         }
 
         protected static DataSet RunProcedure(string storedProcName, IDataParameter[] parameters)
@@ -58,8 +62,12 @@ namespace DalriVik.Componenti
             {
                 SelectCommand = CreateCommand(storedProcName, parameters)
             };
-            int i = dataAdapter.Fill(dataSet);
-            CloseConnection();
+            try
+            {
+                int i = dataAdapter.Fill(dataSet);
+            }
+            finally
+            {CloseConnection();}
             return dataSet;
         }
         
@@ -67,8 +75,12 @@ namespace DalriVik.Componenti
         {
             OpenConnection();
             SqlCommand command = new SqlCommand(comando, Connection);
-            command.ExecuteNonQuery();
-            CloseConnection();
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            finally
+            {CloseConnection();}
         }
 
         protected static DataRow RunCommandRow(string comando)
@@ -80,12 +92,12 @@ namespace DalriVik.Componenti
             {
                 SelectCommand = command
             };
-            dataAdapter.Fill(dataSet);
             try
             {
+                dataAdapter.Fill(dataSet);
                 return dataSet.Tables[0].Rows[0];
             }
-            catch (Exception)
+            catch (IndexOutOfRangeException)
             {
                 return null;
             }
@@ -102,13 +114,13 @@ namespace DalriVik.Componenti
             {
                 SelectCommand = command
             };
-            var i = dataAdapter.Fill(dataSet);
             
             try
             {
+                var i = dataAdapter.Fill(dataSet);
                 return dataSet.Tables[0].Rows[0][0];
             }
-            catch (Exception)
+            catch (IndexOutOfRangeException)
             {
                 return null;
             }
