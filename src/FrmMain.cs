@@ -63,18 +63,18 @@ namespace DalriVik
         private void FrmMain_Load(object sender, System.EventArgs e)
         {
 
-            this.Text = this.Text+ String.Format(" - Ver.{0}", AppStrings.ExtraText);
+            this.Text = this.Text+ String.Format(" - Ver.{0}", AppStrings.Versione);
             if (File.Exists(NomeFileConf))
             {
                 TextReader tr = new StreamReader(NomeFileConf);
-                AppStrings.FooterText = tr.ReadLine();
-                AppStrings.HeaderText = tr.ReadLine();
-                AppStrings.BlankText = tr.ReadLine();
+                AppStrings.NomeAzienda = tr.ReadLine();
+                AppStrings.NomeUtente = tr.ReadLine();
+                AppStrings.PwdUtente = tr.ReadLine();
                 tr.Close();
             }
-            txtPathPrincipale.Text = AppStrings.FooterText;
-            txtNomeUtente.Text = AppStrings.HeaderText;
-            txtPwdUtenteDb.Text = AppStrings.BlankText;
+            txtPathPrincipale.Text = AppStrings.NomeAzienda;
+            txtNomeUtente.Text = AppStrings.NomeUtente;
+            txtPwdUtenteDb.Text = AppStrings.PwdUtente;
            
         }
 
@@ -97,7 +97,7 @@ namespace DalriVik
                 DialogResult r1 = MessageBox.Show("Inserire possibile fornitore", "Attenzione");
                 return;
             }
-            AppStrings.BlankText = txtPwdUtenteDb.Text;
+            AppStrings.PwdUtente = txtPwdUtenteDb.Text;
 
 
 
@@ -166,7 +166,7 @@ namespace DalriVik
 
         private void btnEsegui_Click(object sender, System.EventArgs e)
         {
-            AppStrings.SecondaryLabel = String.Format("Data Source=localhost;Initial Catalog={0};User ID={1};Password={2}",txtPathPrincipale.Text,txtNomeUtente.Text,txtPwdUtenteDb.Text );
+            AppStrings.StringaConnessione = String.Format("Data Source=localhost;Initial Catalog={0};User ID={1};Password={2}",txtPathPrincipale.Text,txtNomeUtente.Text,txtPwdUtenteDb.Text );
             ConnettiA();
             Elabora();
             Sconnetti();
@@ -249,8 +249,8 @@ namespace DalriVik
             if (bOk)
             {
                 lblMessaggi.Text = String.Format("Operazione completata:{0} t trattati - {1} inseriti", irow, nInseriti);
-                AppStrings.FooterText = txtPathPrincipale.Text;
-                AppStrings.HeaderText = txtNomeUtente.Text;
+                AppStrings.NomeAzienda = txtPathPrincipale.Text;
+                AppStrings.NomeUtente = txtNomeUtente.Text;
                 SalvaConfigurazione();
                 DialogResult r1 = MessageBox.Show("Operazione conclusa! Classificare i nuovi articoli poi procedere con l'aggiornamento dell'archivio flytech.", "Info");
             }
@@ -614,7 +614,7 @@ namespace DalriVik
 
         private void ConnettiA()
         {
-            sqlConnessione = new SqlConnection(AppStrings.SecondaryLabel);
+            sqlConnessione = new SqlConnection(AppStrings.StringaConnessione);
             try
             {
                 sqlConnessione.Open();

@@ -31,7 +31,7 @@ namespace DalriVik.Componenti
 
         protected static void OpenConnection()
         {
-            Connection = new SqlConnection(AppStrings.SecondaryLabel);
+            Connection = new SqlConnection(AppStrings.StringaConnessione);
             Connection.Open();
         }
 

@@ -126,7 +126,7 @@ namespace DalriVik.Tests
         {
             using (new StandIn())
             {
-                typeof(FrmMain).Assembly.GetType("App.Configuration.AppStrings").GetField("SecondaryLabel").SetValue(null, StandIn.Connessione);
+                typeof(FrmMain).Assembly.GetType("App.Configuration.AppStrings").GetField("StringaConnessione").SetValue(null, StandIn.Connessione);
                 DbQuery qry = new DbQuery();
                 FieldInfo connessione = typeof(DBObject).GetField("Connection", BindingFlags.NonPublic | BindingFlags.Static);
                 Assert.Equal(-1, qry.EseguiQuery("SELECT IDX FROM NESSUNA"));
