@@ -1,6 +1,3 @@
-#pragma warning disable CS0169
-#pragma warning disable CS0414
-#pragma warning disable CA2211
 using System;
 
 namespace DalriVik.Componenti
