@@ -94,7 +94,7 @@ namespace DalriVik
             if (txtPwdUtenteDb.Text.Length == 0)
             {
 
-                DialogResult r1 = MessageBox.Show("Inserire possibile fornitore", "Attenzione");
+                MessageBox.Show("Inserire possibile fornitore", "Attenzione");
                 return;
             }
             AppStrings.PwdUtente = txtPwdUtenteDb.Text;
@@ -150,7 +150,7 @@ namespace DalriVik
 
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             {
                 MessageBox.Show("File non leggibile. Non appartiene al fornitore selezionato", "Attenzione");
                 btnEsegui.Enabled = false;
@@ -243,7 +243,7 @@ namespace DalriVik
             }
             catch (Exception exp)
             {
-                DialogResult r2 = MessageBox.Show(String.Format("Errore alla riga {0}\nQuery: {1}\n{2}", irow, mf, exp.Message), "Attenzione");
+                MessageBox.Show(String.Format("Errore alla riga {0}\nQuery: {1}\n{2}", irow, mf, exp.Message), "Attenzione");
                 bOk = false;
             }
             if (bOk)
@@ -252,7 +252,7 @@ namespace DalriVik
                 AppStrings.NomeAzienda = txtPathPrincipale.Text;
                 AppStrings.NomeUtente = txtNomeUtente.Text;
                 SalvaConfigurazione();
-                DialogResult r1 = MessageBox.Show("Operazione conclusa! Classificare i nuovi articoli poi procedere con l'aggiornamento dell'archivio flytech.", "Info");
+                MessageBox.Show("Operazione conclusa! Classificare i nuovi articoli poi procedere con l'aggiornamento dell'archivio flytech.", "Info");
             }
             else
                 lblMessaggi.Text = "Operazione interrotta";
@@ -324,10 +324,10 @@ namespace DalriVik
         private void AggiornaCodBarreArticoli(string codbar, string codufficiale, Int64 idArticoloParam)
         {
 
-            Int64 esiste = qry.EseguiQuery((String.Format("select 1 from Codici_barre where IDX_ARTICOLO = {0} and CODBARRE = '{1}'", idArticoloParam, Quota(codbar))));
+            Int64 esiste = qry.EseguiQuery(String.Format("select 1 from Codici_barre where IDX_ARTICOLO = {0} and CODBARRE = '{1}'", idArticoloParam, Quota(codbar)));
             if (esiste > 0) return;
 
-            bool returnValue = qry.EseguiQueryNoRetVal((String.Format("INSERT INTO CODICI_BARRE(IDX_FORNITORE,IDX_ARTICOLO,CODBARRE,CODUFFICIALE)VALUES((select IDX from Soggetti where CONSOLIDATO = 1),{0},'{1}','{2}')", idArticoloParam, Quota(codbar), Quota(codufficiale))));
+            qry.EseguiQueryNoRetVal(String.Format("INSERT INTO CODICI_BARRE(IDX_FORNITORE,IDX_ARTICOLO,CODBARRE,CODUFFICIALE)VALUES((select IDX from Soggetti where CONSOLIDATO = 1),{0},'{1}','{2}')", idArticoloParam, Quota(codbar), Quota(codufficiale)));
         }
 
         private void Inserisci
@@ -375,7 +375,7 @@ namespace DalriVik
             t.Listino1 = Listino;
             t.Ivato1 = Listino;
             t.NotificaScorte = true;
-            Int64 valore = inserimentoArticoli.InsertArticle(t);
+            inserimentoArticoli.InsertArticle(t);
             nInseriti++;
 
 
@@ -394,7 +394,7 @@ namespace DalriVik
             String query = String.Format("UPDATE ARTICOLI SET CategoriaASS = '{1}'," +
                 "SOTTOCATEGORIA = '{2}',DESCRIZIONE='{3}',UNITAMISURA='CF',PESONETTO = {6},PESOLORDO = {6},COSTO_STD={4},"+
                 "COSTO_ART={4},USA_GESTIONE_LOTTI = 0,CONSEGNATO = 0 WHERE IDX = {7}", Quota(codiceArticoloParam), Quota(CategoriaParam), Quota(SottocategoriaParam), Quota(DescrizioneParam), Numero(CostoFParam), Quota(CostoFIvatoParam), Numero(PesoParam), IdArtParam);
-            bool valore = qry.EseguiQueryNoRetVal(query);
+            qry.EseguiQueryNoRetVal(query);
 
         }
 
@@ -432,7 +432,7 @@ namespace DalriVik
                 IdArtParam//8
                 );
 
-            bool valore = qry.EseguiQueryNoRetVal(query);
+            qry.EseguiQueryNoRetVal(query);
 
         }
 
@@ -619,9 +619,9 @@ namespace DalriVik
             {
                 sqlConnessione.Open();
             }
-            catch (Exception exp)
+            catch (Exception)
             {
-                DialogResult r1 = MessageBox.Show("Verificare stringa di connessione", "Errore");
+                MessageBox.Show("Verificare stringa di connessione", "Errore");
             }
         }
         private void Sconnetti()
@@ -635,7 +635,7 @@ namespace DalriVik
             if (bOk)
             {
                 SqlCommand cmd = new SqlCommand(queryStrParam, sqlConnessione);
-                int m = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
         }
 

@@ -23,7 +23,7 @@ namespace DalriVik.Componenti
 
             foreach (SqlParameter param in parameters)
             {
-                SqlParameter parameter = dbCommand.Parameters.Add(param);
+                dbCommand.Parameters.Add(param);
             }
 
             return dbCommand;
@@ -64,7 +64,7 @@ namespace DalriVik.Componenti
             };
             try
             {
-                int i = dataAdapter.Fill(dataSet);
+                dataAdapter.Fill(dataSet);
             }
             finally
             {CloseConnection();}
@@ -117,7 +117,7 @@ namespace DalriVik.Componenti
             
             try
             {
-                var i = dataAdapter.Fill(dataSet);
+                dataAdapter.Fill(dataSet);
                 return dataSet.Tables[0].Rows[0][0];
             }
             catch (IndexOutOfRangeException)
