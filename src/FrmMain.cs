@@ -351,7 +351,7 @@ namespace DalriVik
             double CostoKg = Convert.ToDouble(CostoFIvatoParam.Replace(",", "."), CultureInfo.InvariantCulture);
             double PesoDouble = Convert.ToDouble(PesoParam.Replace(",", "."), CultureInfo.InvariantCulture);
 
-            double puntoVerdePercentuale = Convert.ToDouble(minimoRiordino.Replace(",", "."), CultureInfo.InvariantCulture);
+            double MinimoRiordinoDouble = Convert.ToDouble(minimoRiordino.Replace(",", "."), CultureInfo.InvariantCulture);
 
             DtoArticoli t = new DtoArticoli();
 
@@ -371,7 +371,7 @@ namespace DalriVik
             t.IdFornitore = idFornitore;
             t.Fornitore = forn;
             t.CodBarre = codbarre;
-            t.MinimoRiordino = puntoVerdePercentuale;
+            t.MinimoRiordino = MinimoRiordinoDouble;
             t.Listino1 = Listino;
             t.Ivato1 = Listino;
             t.NotificaScorte = true;
