@@ -214,7 +214,7 @@ namespace DalriVik
                         }
                         else
                         {
-                            if ((righe.Length > 7))
+                            if (righe.Length > 7)
                                 Inserisci(righe);
                         }
 
