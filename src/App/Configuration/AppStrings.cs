@@ -4,10 +4,10 @@ namespace App.Configuration
     {
         public static string PrimaryLabel;
         public static string StringaConnessione;
-        public static string TitleText = StringLookup.GetString(1);
+        public static string TitleText = StringLookup.Get(1);
         public static string PwdUtente = "";
-        public static string NomeAzienda = StringLookup.GetString(28);
-        public static string NomeUtente = StringLookup.GetString(61);
-        public static string Versione = StringLookup.GetString(74);
+        public static string NomeAzienda = StringLookup.Get(28);
+        public static string NomeUtente = StringLookup.Get(61);
+        public static string Versione = StringLookup.Get(74);
     }
 }

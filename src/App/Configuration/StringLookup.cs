@@ -35,11 +35,6 @@ namespace App.Configuration
             { 6445, "@QtaIniziale" }, { 6470, "InserisciArticolo" }
         };
 
-        public static string GetString(int indice)
-        {
-            return Stringhe[indice];
-        }
-
         public static string Get(int indice)
         {
             return Stringhe[indice];
