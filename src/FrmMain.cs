@@ -237,7 +237,6 @@ namespace DalriVik
                     EseguiSQLClient(mf);
                     mf = String.Format("UPDATE PARAMETRI SET LETTERA ='{0}' WHERE NOME='RIALLINEAMENT_LED_DT'", Quota(data));
                     EseguiSQLClient(mf);
-                    bOk = true;
 
                 }
             }
